@@ -6,9 +6,9 @@ using NewLife.Log;
 public static class DTrace
 {
     /// <summary>
-    /// Captured once at type initialization, so later reassignment of XTrace.Log is not seen here.
+    /// Read from XTrace.Log on each use, so later reassignment of XTrace.Log is seen here.
     /// </summary>
-    public static ILog Log { get; } = XTrace.Log;
+    public static ILog Log => XTrace.Log;
     public static void WriteLine(String msg, [CallerMemberName] String memberName = "") => XTrace.WriteLine("[" + memberName + "]:" + msg);
     /// <summary>
     /// The second positional argument binds to memberName, so format arguments must follow an
